@@ -1,0 +1,11 @@
+namespace FolderBackup
+{
+    using DevExpress.XtraEditors;
+
+    public partial class FormMain : XtraForm
+    {
+        public FormMain()
+        {
+        }
+    }
+}
