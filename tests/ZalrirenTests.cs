@@ -2,6 +2,7 @@ using System;
 using System.IO;
 using Xunit;
 using Zalriren;
+using Zalriren.Settings;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
 
@@ -53,6 +54,30 @@ namespace FolderBackup.Tests
             DateTime day = new DateTime(2026, 12, 13);
             Assert.Equal(day, Utils.ObjectToDateTime_Min(day));
             Assert.Equal(DateTime.MinValue, Utils.ObjectToDateTime_Min("no date"));
+        }
+
+        [Fact]
+        public void SettingsHandlerReadsBackWhatItSavedAfterARestart()
+        {
+            StringsFile.settingsFolder = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString());
+            SettingsHandler handler = new SettingsHandler();
+            handler.SaveStringSetting(Enumerators.settingGroups.Setup, Enumerators.SettingNames.LastSourceFolder, "/data");
+            handler.SaveStringSetting(Enumerators.SettingNames.LastBackupFolder, "/backup");
+            handler.SaveIntSetting(Enumerators.SettingNames.LastBackupRegime, 2);
+            handler.SaveBoolSetting(Enumerators.SettingNames.RememberPassword, true);
+            handler.SaveSetting(Enumerators.settingGroups.Setup, Enumerators.SettingNames.LastSavedListFolder, "/lists");
+            handler.SaveSetting(Enumerators.settingGroups.Setup, Enumerators.SettingNames.LastPassword, "secret");
+            handler.SaveSetting(Enumerators.settingGroups.Setup, Enumerators.SettingNames.LastPassword, string.Empty);
+
+            handler = new SettingsHandler();
+            Assert.Equal("/data", handler.GetStringSetting(Enumerators.settingGroups.Setup, Enumerators.SettingNames.LastSourceFolder));
+            Assert.Equal("/backup", handler.GetStringSetting(Enumerators.settingGroups.Setup, Enumerators.SettingNames.LastBackupFolder));
+            Assert.Equal(2, handler.GetIntSetting(Enumerators.settingGroups.Setup, Enumerators.SettingNames.LastBackupRegime));
+            Assert.True(handler.GetBoolSetting(Enumerators.settingGroups.Setup, Enumerators.SettingNames.RememberPassword));
+            Assert.Equal("/lists", handler.GetStringSetting(Enumerators.settingGroups.Setup, Enumerators.SettingNames.LastSavedListFolder));
+            Assert.Equal(string.Empty, handler.GetStringSetting(Enumerators.settingGroups.Setup, Enumerators.SettingNames.LastPassword));
+            Assert.Equal(-1, handler.GetIntSetting(Enumerators.settingGroups.Setup, Enumerators.SettingNames.LastPassword));
+            Assert.False(handler.GetBoolSetting(Enumerators.settingGroups.Setup, Enumerators.SettingNames.LastPassword));
         }
     }
 }

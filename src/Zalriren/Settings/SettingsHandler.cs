@@ -101,7 +101,7 @@ namespace Zalriren.Settings
         /// <param name="settingGroups">Subkey</param>
         /// <param name="SettingNames">Name/key</param>
         /// <param name="settingValue">value</param>
-        public  void SaveStringSetting(Enumerators.SettingNames settingGroups,
+        public  void SaveStringSetting(Enumerators.settingGroups settingGroups,
                                              Enumerators.SettingNames SettingNames, string settingValue)
         {
             //if empty don't do a thing
@@ -110,12 +110,9 @@ namespace Zalriren.Settings
             {
                 return;
             }
-            // The group name is taken from a SettingNames value here, not from a settingGroups
-            // value.
-            string group = settingGroups.ToString();
             string name = SettingNames.ToString();
             Star.SettingsXpress.SettingsKey key =
-                Star.SettingsXpress.SettingsFile.Settings.CreateSubKey(group);
+                Star.SettingsXpress.SettingsFile.Settings[CombineSetting(settingGroups, SettingNames)];
             key.StoreSetting(name, settingValue);
             Star.SettingsXpress.SettingsFile.Update();
         }
@@ -132,10 +129,9 @@ namespace Zalriren.Settings
             {
                 return;
             }
-            string group = Enumerators.settingGroups.Setup.ToString();
             string name = settingNames.ToString();
             Star.SettingsXpress.SettingsKey key =
-                Star.SettingsXpress.SettingsFile.Settings.CreateSubKey(group);
+                Star.SettingsXpress.SettingsFile.Settings[CombineSetting(Enumerators.settingGroups.Setup, settingNames)];
             key.StoreSetting(name, settingValue);
             Star.SettingsXpress.SettingsFile.Update();
         }
@@ -147,11 +143,9 @@ namespace Zalriren.Settings
         /// <param name="settingValue">value</param>
         public void SaveIntSetting(Enumerators.SettingNames settingNames, int settingValue)
         {
-            string group = Enumerators.settingGroups.Setup.ToString();
             string name = settingNames.ToString();
-            // The typed save methods write into the group key itself, created if absent, and not
-            // into a "group/name" subkey.
-            Star.SettingsXpress.SettingsKey key = Star.SettingsXpress.SettingsFile.Settings.CreateSubKey(group);
+            // The typed save methods write into the "group/name" key, where the Get methods read.
+            Star.SettingsXpress.SettingsKey key = Star.SettingsXpress.SettingsFile.Settings[CombineSetting(Enumerators.settingGroups.Setup, settingNames)];
             key.StoreSetting(name, settingValue);
             Star.SettingsXpress.SettingsFile.Update();
         }
@@ -163,9 +157,8 @@ namespace Zalriren.Settings
         /// <param name="settingValue">value</param>
         public void SaveIntSetting(Enumerators.settingGroups settingGroups,Enumerators.SettingNames settingNames, int settingValue)
         {
-            string group = settingGroups.ToString();
             string name = settingNames.ToString();
-            Star.SettingsXpress.SettingsKey key = Star.SettingsXpress.SettingsFile.Settings.CreateSubKey(group);
+            Star.SettingsXpress.SettingsKey key = Star.SettingsXpress.SettingsFile.Settings[CombineSetting(settingGroups, settingNames)];
             key.StoreSetting(name, settingValue);
             Star.SettingsXpress.SettingsFile.Update();
         }       
@@ -176,9 +169,8 @@ namespace Zalriren.Settings
         /// <param name="settingValue">value</param>
         public void SaveBoolSetting(Enumerators.settingGroups settingGroups,Enumerators.SettingNames SettingNames, bool settingValue)
         {
-            string group = settingGroups.ToString();
             string name = SettingNames.ToString();
-            Star.SettingsXpress.SettingsKey key = Star.SettingsXpress.SettingsFile.Settings.CreateSubKey(group);
+            Star.SettingsXpress.SettingsKey key = Star.SettingsXpress.SettingsFile.Settings[CombineSetting(settingGroups, SettingNames)];
             key.StoreSetting(name, settingValue);
             Star.SettingsXpress.SettingsFile.Update();
         }
@@ -189,9 +181,8 @@ namespace Zalriren.Settings
         /// <param name="settingValue">value</param>
         public void SaveBoolSetting(Enumerators.SettingNames settingNames, bool settingValue)
         {
-            string group = Enumerators.settingGroups.Setup.ToString();
             string name = settingNames.ToString();
-            Star.SettingsXpress.SettingsKey key = Star.SettingsXpress.SettingsFile.Settings.CreateSubKey(group);
+            Star.SettingsXpress.SettingsKey key = Star.SettingsXpress.SettingsFile.Settings[CombineSetting(Enumerators.settingGroups.Setup, settingNames)];
             key.StoreSetting(name, settingValue);
             Star.SettingsXpress.SettingsFile.Update();
         }       
@@ -249,7 +240,7 @@ namespace Zalriren.Settings
         {
             // Reads from the key at path "group/name" (for example "Setup/" followed by the
             // setting name), with the setting name used again as the value name inside that key.
-            // Only the generic and DateTime save methods write to that same path.
+            // The save methods write to that same path, but for Size, Point and Color.
             Star.SettingsXpress.SettingsKey key = Star.SettingsXpress.SettingsFile.Settings[CombineSetting(node,settingName)]; 
             string ss = key.GetSetting(settingName.ToString(),settingDefault);
             return ss;        
