@@ -11,6 +11,10 @@ namespace Zalriren
     {
         internal static string settingsFolder = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), "FolderBackup");
         internal const string settingsFileName = "Settings.xml";
+        internal const string lookAndFeelFileName = "LookAndFeel.xml";
+
+        /// <summary>The key the remembered password is kept encrypted under.</summary>
+        internal const string PasswordKey = "FolderBackup LastPassword";
 
         internal static readonly string _licenseFile = Path.Combine(settingsFolder, "FolderBackup.lic");
         internal const string LicenseString = "FolderBackup";
