@@ -21,10 +21,13 @@ namespace FolderBackup.Tests
             string folder = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString())).FullName;
             string plain = Path.Combine(folder, "plain.txt"), encrypted = plain + ".enc", decrypted = plain + ".dec";
             File.WriteAllText(plain, "file content");
+            File.WriteAllText(encrypted, new string('x', 100));
+            File.WriteAllText(decrypted, new string('x', 100));
             Cryption.Encrypt(plain, encrypted, "secret");
             Assert.NotEqual(File.ReadAllBytes(plain), File.ReadAllBytes(encrypted));
             Cryption.Decrypt(encrypted, decrypted, "secret");
             Assert.Equal("file content", File.ReadAllText(decrypted));
+            Assert.Null(new Cryption().GetFileHashCode(new FileInfo(plain + ".missing")));
         }
 
         [Fact]

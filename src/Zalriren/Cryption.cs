@@ -48,7 +48,7 @@ namespace Zalriren
         public static void Encrypt(string fileIn, string fileOut, string Password)
         {
             using (FileStream fsIn = new FileStream(fileIn, FileMode.Open, FileAccess.Read))
-            using (FileStream fsOut = new FileStream(fileOut, FileMode.OpenOrCreate, FileAccess.Write))
+            using (FileStream fsOut = new FileStream(fileOut, FileMode.Create, FileAccess.Write))
             {
                 PasswordDeriveBytes pdb = new PasswordDeriveBytes(Password, new byte[] { 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00 });
                 Rijndael alg = Rijndael.Create();
@@ -144,7 +144,7 @@ namespace Zalriren
         public static void Decrypt(string fileIn, string fileOut, string Password)
         {
             using (FileStream fsIn = new FileStream(fileIn, FileMode.Open, FileAccess.Read))
-            using (FileStream fsOut = new FileStream(fileOut, FileMode.OpenOrCreate, FileAccess.Write))
+            using (FileStream fsOut = new FileStream(fileOut, FileMode.Create, FileAccess.Write))
             {
                 PasswordDeriveBytes pdb = new PasswordDeriveBytes(Password, new byte[] { 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00 });
                 Rijndael alg = Rijndael.Create();
@@ -176,19 +176,19 @@ namespace Zalriren
                 using (System.IO.BinaryReader reader = new System.IO.BinaryReader(file.OpenRead()))
                 {
 
-                    byte[] data = mSha512.ComputeHash(reader.ReadBytes((int)file.Length));
+                    byte[] data = mSha512.ComputeHash(reader.BaseStream);
 
                     reader.Close();
                     return Convert.ToBase64String(data);
                 }
             }
-            catch (System.Security.SecurityException se)
+            catch (System.Security.SecurityException)
             {
-                return se.Message;
+                return null;
             }
-            catch (System.IO.IOException ie)
+            catch (System.IO.IOException)
             {
-                return ie.Message;
+                return null;
             }
         }
     }
