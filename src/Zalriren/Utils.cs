@@ -128,10 +128,10 @@ namespace Zalriren
         {
             int value;
             int intNullVal = -1;
-            BaseEdit beInvoiceID = ((BaseEdit)sender);
+            BaseEdit edit = (BaseEdit)sender;
             try
             {
-                value = stringToInt((beInvoiceID.EditValue).ToString(), intNullVal);
+                value = stringToInt(edit.EditValue.ToString(), intNullVal);
             }
             catch (System.Exception)
             {
@@ -168,8 +168,7 @@ namespace Zalriren
             {
                 val = obVal.ToString();
             }
-            int intNullVal = stringToInt(val, nullVal);
-            return intNullVal;
+            return stringToInt(val, nullVal);
         }
 
         public static string FieldToNumberString(object obVal, string numFormat)
