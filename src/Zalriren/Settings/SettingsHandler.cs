@@ -44,7 +44,7 @@ namespace Zalriren.Settings
            // Picks the storage overload by the runtime type's name, so a null settingValue throws
            // here before anything is stored. Types not listed, such as Int64 or Double, fall to
            // the default branch and are stored as strings.
-           string valueType = settingValue.GetType().UnderlyingSystemType.Name;
+           string valueType = settingValue.GetType().Name;
 
            switch (valueType)
            {
@@ -242,8 +242,7 @@ namespace Zalriren.Settings
             // setting name), with the setting name used again as the value name inside that key.
             // The save methods write to that same path, but for Size, Point and Color.
             Star.SettingsXpress.SettingsKey key = Star.SettingsXpress.SettingsFile.Settings[CombineSetting(node,settingName)]; 
-            string ss = key.GetSetting(settingName.ToString(),settingDefault);
-            return ss;        
+            return key.GetSetting(settingName.ToString(),settingDefault);
         }
        
         /// <summary>
@@ -267,8 +266,7 @@ namespace Zalriren.Settings
         public int GetIntSetting(Enumerators.settingGroups node, Enumerators.SettingNames settingName, int settingDefault)
         {
             Star.SettingsXpress.SettingsKey key = Star.SettingsXpress.SettingsFile.Settings[CombineSetting(node, settingName)];  
-            int ii = key.GetSetting(settingName.ToString(), settingDefault);
-            return ii;  
+            return key.GetSetting(settingName.ToString(), settingDefault);
         }
         public int GetIntSetting(Enumerators.settingGroups node, Enumerators.SettingNames settingName)
         {
@@ -286,8 +284,7 @@ namespace Zalriren.Settings
         public bool GetBoolSetting(Enumerators.settingGroups node, Enumerators.SettingNames settingName, bool settingDefault)
         {
             Star.SettingsXpress.SettingsKey key = Star.SettingsXpress.SettingsFile.Settings[CombineSetting(node, settingName)];  
-            bool ii = key.GetSetting(settingName.ToString(), settingDefault);
-            return ii;  
+            return key.GetSetting(settingName.ToString(), settingDefault);
         } 
         public bool GetBoolSetting(Enumerators.settingGroups node, Enumerators.SettingNames settingName)
         {
@@ -303,12 +300,10 @@ namespace Zalriren.Settings
         {
             string group = Enumerators.settingGroups.Setup.ToString();
             string name = settingNames.ToString();
-            Size result = new Size();
             // Reads straight from the group key, the same place SaveSizeSetting writes. A missing
             // value gives an empty Size of 0 by 0.
             Star.SettingsXpress.SettingsKey key = Star.SettingsXpress.SettingsFile.Settings[group];
-            result = key.GetSize(name,new Size());
-            return result;
+            return key.GetSize(name,new Size());
         }
         /// <summary>
         /// Returns Point
@@ -319,11 +314,9 @@ namespace Zalriren.Settings
         {
             string group = Enumerators.settingGroups.Setup.ToString();
             string name = settingNames.ToString();
-            Point result = new Point();
             Star.SettingsXpress.SettingsKey key = Star.SettingsXpress.SettingsFile.Settings[group];
             // A missing value gives Point 0,0, which is also a valid screen position.
-            result = key.GetPoint(name, new Point());
-            return result;
+            return key.GetPoint(name, new Point());
         }
         /// <summary>
         /// Returns Color
@@ -334,12 +327,10 @@ namespace Zalriren.Settings
         {
             string group = Enumerators.settingGroups.Setup.ToString();
             string name = settingNames.ToString();
-            Color result = Color.Black;
             Star.SettingsXpress.SettingsKey key = Star.SettingsXpress.SettingsFile.Settings[group];
             // A missing colour comes back as Black, so a stored Black cannot be told apart from no
             // value.
-            result = key.GetColor(name, Color.Black);
-            return result;
+            return key.GetColor(name, Color.Black);
         }
 
 
