@@ -19,8 +19,7 @@ namespace Zalriren
                 CryptoStream cs = new CryptoStream(ms, alg.CreateEncryptor(), CryptoStreamMode.Write);
                 cs.Write(clearData, 0, clearData.Length);
                 cs.Close();
-                byte[] encryptedData = ms.ToArray();
-                return encryptedData;
+                return ms.ToArray();
             }
             catch (System.Exception)
             {
@@ -86,8 +85,7 @@ namespace Zalriren
                     {
                         cs.Flush();
                         cs.Close();
-                        byte[] DecryptedData = ms.ToArray();
-                        return DecryptedData;
+                        return ms.ToArray();
                     }
                     catch (CryptographicException)
                     {
@@ -173,13 +171,9 @@ namespace Zalriren
             try
             {
 
-                using (System.IO.BinaryReader reader = new System.IO.BinaryReader(file.OpenRead()))
+                using (FileStream stream = file.OpenRead())
                 {
-
-                    byte[] data = mSha512.ComputeHash(reader.BaseStream);
-
-                    reader.Close();
-                    return Convert.ToBase64String(data);
+                    return Convert.ToBase64String(mSha512.ComputeHash(stream));
                 }
             }
             catch (System.Security.SecurityException)
