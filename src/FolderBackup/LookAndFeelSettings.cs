@@ -34,8 +34,7 @@ namespace FolderBackup
             try {
                 using(FileStream fs = new FileStream(fileName, FileMode.Open)) {
                     XmlSerializer serializer = new XmlSerializer(typeof(LookAndFeelSettings));
-                    object obj = serializer.Deserialize(fs);
-                    LookAndFeelSettings info = obj as LookAndFeelSettings;
+                    LookAndFeelSettings info = serializer.Deserialize(fs) as LookAndFeelSettings;
                     if (info != null) {
                         UserLookAndFeel.Default.UseWindowsXPTheme = info.UseWindowsXPTheme;
                         UserLookAndFeel.Default.Style = info.Style;
